@@ -132,9 +132,10 @@ namespace _TS3__Registry_Helper
             RegistryKey SimBase = Registry.LocalMachine.OpenSubKey(RegSoftwareRoot.Replace("HKEY_LOCAL_MACHINE\\", "") + "Sims", isAdmin);
             if (SimBase != null){
                 foreach (string subkey in SimBase.GetSubKeyNames()){
-                    // Exact string match, so a subkey whose name contains "™" is treated as
-                    // invalid here, before the "™" stripping further down can apply.
-                    if (!specList.Contains(subkey)){
+                    // Matched without case, as Windows does and as Mono needs (it keeps key names
+                    // lower-cased); a subkey whose name contains "™" is still treated as invalid
+                    // here, before the "™" stripping further down can apply.
+                    if (!specList.Exists(item => String.Equals(item, subkey, StringComparison.OrdinalIgnoreCase))){
                         if (isAdmin){
                             if (MessageBox.Show(RegSoftwareRoot + subkey + "\\ is an invalid key and will never be used. Do you want to delete it?", "", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                 SimBase.DeleteSubKeyTree(subkey);
@@ -145,7 +146,7 @@ namespace _TS3__Registry_Helper
                         // listed.
                         continue;
                     }
-                    int ID = specList.FindIndex(0, item => item == subkey.Replace("™", ""));
+                    int ID = specList.FindIndex(0, item => String.Equals(item, subkey.Replace("™", ""), StringComparison.OrdinalIgnoreCase));
                     Expansion exp = new Expansion();
                     exp.icon = (Bitmap)Resources.ResourceManager.GetObject("_" + ID);
                     // SimBase here is a RegistryKey, and its ToString gives the full name
@@ -176,13 +177,13 @@ namespace _TS3__Registry_Helper
                         exp.telemetry = 1;
                     exp.contentID = KeyValue(SimBase + "\\" + subkey + "\\ContentID");
                     exp.ergcregpath = KeyValue(SimBase + "\\" + subkey + "\\ErgcRegPath");
-                    // The CD key is the default value of the ergc key, read before ergcregpath
-                    // gets its default, so an empty path reads from RegSoftwareRoot itself.
-                    exp.cdKey = KeyValue(this.RegSoftwareRoot + exp.ergcregpath + "\\null");
                     exp.country = KeyValue(SimBase + "\\" + subkey + "\\Country");
                     exp.locale = KeyValue(SimBase + "\\" + subkey + "\\Locale");
                     if (String.IsNullOrEmpty(exp.ergcregpath))
                         exp.ergcregpath = "Electronic Arts\\Sims\\" + GetRegName(ID) + "\\ergc";
+                    // The CD key is the default value of the ergc key, read once ergcregpath has
+                    // its default.
+                    exp.cdKey = KeyValue(this.RegSoftwareRoot + exp.ergcregpath + "\\null");
                     if (String.IsNullOrEmpty(exp.locale))
                         exp.locale = "en-US";
                     if (String.IsNullOrEmpty(exp.country))
@@ -289,7 +290,7 @@ namespace _TS3__Registry_Helper
                 lines.Add("\"Telemetry\"=dword:" + String.Format("{0:X8}", exp.telemetry));
                 lines.Add("\"InstallStart\"=dword:" + String.Format("{0:X8}", exp.installStart));
                 lines.Add("\"ProductID\"=dword:" + String.Format("{0:X8}", exp.productID) + "\r\n\r\n");
-                lines.Add("[" + RegSoftwareRoot + "Electronic Arts\\Sims\\" + GetRegName(exp.ID) + "]\r\n@\"\"=" + exp.cdKey + "\r\n\r\n");
+                lines.Add("[" + RegSoftwareRoot + exp.ergcregpath + "]\r\n@=\"" + exp.cdKey + "\"\r\n\r\n");
             }
             File.WriteAllLines(filename, lines.ToArray());
         }
@@ -306,7 +307,7 @@ namespace _TS3__Registry_Helper
                     continue;
                 try
                 {
-                    String fullpath = RegSoftwareRoot + "Sims\\" + GetRegName(exp.ID) + "\\";
+                    String fullpath = RegSoftwareRoot + "Sims\\" + GetRegName(exp.ID);
                     if (exp.isUninstall){
                         // DeleteSubKeyTree throws if the key is absent, and the catch below
                         // reports it.
