@@ -62,6 +62,16 @@ public class RegistryHelperTests
         return (T)parent.Controls.Find(name, true)[0];
     }
 
+    // Edits the first entry in its editor, then opens Pets' editor and marks it Uninstall.
+    static void EditEntries(Form1 form, string name)
+    {
+        ExpansionControl ec = ClickRow(form, 0);
+        Find<TextBox>(ec, "textBox1").Text = name;
+        Find<TextBox>(ec, "textBox4").Text = "NEW-KEY";
+        Find<NumericUpDown>(ec, "numericUpDown1").Value = -2;
+        Find<CheckBox>(ClickRow(form, 9), "checkBox1").Checked = true;
+    }
+
     [Fact]
     public void StartListsEveryEntryAndMarksProblems()
     {
@@ -80,15 +90,10 @@ public class RegistryHelperTests
     public void ExportWritesTheEditedEntries()
     {
         Form1 form = new Form1();
-        ExpansionControl ec = ClickRow(form, 0);
-        Find<TextBox>(ec, "textBox1").Text = "Edited";
-        Find<TextBox>(ec, "textBox4").Text = "NEW-KEY";
-        Find<NumericUpDown>(ec, "numericUpDown1").Value = -2;
-        ec = ClickRow(form, 9);
+        EditEntries(form, "Edited");
         Control.ControlCollection rows = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls;
         Assert.False(((ExpansionFlow)rows[0]).select);
         Assert.True(((ExpansionFlow)rows[9]).select);
-        Find<CheckBox>(ec, "checkBox1").Checked = true;
         string file = Path.GetTempFileName();
         Call(form, "ExportReg", file);
         string text = File.ReadAllText(file);
@@ -105,13 +110,11 @@ public class RegistryHelperTests
     public void FixWritesEditsDeletesUninstalledAndReloads()
     {
         Form1 form = new Form1();
-        ExpansionControl ec = ClickRow(form, 0);
-        Find<TextBox>(ec, "textBox1").Text = "Fixed";
-        Find<TextBox>(ec, "textBox4").Text = "NEW-KEY";
-        ec = ClickRow(form, 9);
-        Find<CheckBox>(ec, "checkBox1").Checked = true;
+        EditEntries(form, "Fixed");
         Call(form, "FixClick");
-        Assert.Equal("Fixed", Registry.LocalMachine.OpenSubKey(Root + "Sims\\The Sims 3").GetValue("DisplayName"));
+        RegistryKey key = Registry.LocalMachine.OpenSubKey(Root + "Sims\\The Sims 3");
+        Assert.Equal("Fixed", key.GetValue("DisplayName"));
+        Assert.Equal(-2, key.GetValue("SKU"));
         Assert.Equal("NEW-KEY", Registry.LocalMachine.OpenSubKey(Root + "Electronic Arts\\Sims\\The Sims 3\\ergc").GetValue(null));
         Assert.Null(Registry.LocalMachine.OpenSubKey(Root + "Sims\\The Sims 3 Pets"));
         Control.ControlCollection rows = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls;
