@@ -40,6 +40,14 @@ public class RegistryHelperTests
         Registry.LocalMachine.CreateSubKey(Root + "Electronic Arts\\Sims\\" + name + "\\ergc").SetValue(null, "KEY-" + productID);
     }
 
+    // Seasons has only its ProductID and CD key: no DisplayName, Install Dir, ExePath, ContentID or
+    // ErgcRegPath.
+    static void AddBareSeasons()
+    {
+        Registry.LocalMachine.CreateSubKey(Root + "Sims\\The Sims 3 Seasons").SetValue("ProductID", 16);
+        Registry.LocalMachine.CreateSubKey(Root + "Electronic Arts\\Sims\\The Sims 3 Seasons\\ergc").SetValue(null, "KEY-16");
+    }
+
     static T Field<T>(object o, string name)
     {
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -62,6 +70,15 @@ public class RegistryHelperTests
         return (T)parent.Controls.Find(name, true)[0];
     }
 
+    static string Export(Form1 form)
+    {
+        string file = Path.GetTempFileName();
+        Call(form, "ExportReg", file);
+        string text = File.ReadAllText(file);
+        File.Delete(file);
+        return text;
+    }
+
     // Edits the first entry in its editor, then opens Pets' editor and marks it Uninstall.
     static void EditEntries(Form1 form, string name)
     {
@@ -75,6 +92,7 @@ public class RegistryHelperTests
     [Fact]
     public void StartListsEveryEntryAndMarksProblems()
     {
+        AddBareSeasons();
         Form1 form = new Form1();
         Control.ControlCollection rows = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls;
         Assert.Equal(17, rows.Count);
@@ -84,26 +102,28 @@ public class RegistryHelperTests
         Assert.Equal("KEY-1001", first.cdKey);
         Assert.False(first.isProb);
         Assert.True(((Expansion)rows[9].Tag).isProb);
+        Expansion bare = (Expansion)rows[15].Tag;
+        Assert.Equal("The Sims 3 Seasons", bare.displayName);
+        Assert.Equal("KEY-16", bare.cdKey);
     }
 
     [Fact]
     public void ExportWritesTheEditedEntries()
     {
+        AddBareSeasons();
         Form1 form = new Form1();
         EditEntries(form, "Edited");
         Control.ControlCollection rows = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls;
         Assert.False(((ExpansionFlow)rows[0]).select);
         Assert.True(((ExpansionFlow)rows[9]).select);
-        string file = Path.GetTempFileName();
-        Call(form, "ExportReg", file);
-        string text = File.ReadAllText(file);
-        File.Delete(file);
+        string text = Export(form);
         Assert.Contains("\"DisplayName\"=\"Edited\"", text);
         Assert.Contains("\"SKU\"=dword:FFFFFFFE", text);
         Assert.Contains("\\Electronic Arts\\Sims\\The Sims 3\\ergc]\r\n@=\"NEW-KEY\"", text);
         Assert.Contains("[-HKEY_LOCAL_MACHINE\\" + Root + "Sims\\The Sims 3 Pets]", text);
         Assert.DoesNotContain("Not Installed", text);
         Assert.DoesNotContain("World Adventures", text);
+        Assert.Contains("\"ExePath\"=\"\"", text);
     }
 
     [Fact]
@@ -120,6 +140,8 @@ public class RegistryHelperTests
         Control.ControlCollection rows = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls;
         Assert.Equal("Fixed", ((Expansion)rows[0].Tag).displayName);
         Assert.Equal("Not Installed", ((Expansion)rows[9].Tag).installDir);
+        // The Pets editor from before the reload no longer puts its old entry back.
+        Assert.DoesNotContain("Pets", Export(form));
     }
 
     [Fact]

@@ -71,6 +71,7 @@ namespace _TS3__Registry_Helper
                     if (rk == null)
                         return;
                     rk.DeleteSubKeyTree("Sims");
+                    rk.Close();
                 }
             }
         }
@@ -117,7 +118,11 @@ namespace _TS3__Registry_Helper
         private void PopExps()
         {
             Expansions.Clear();
+            for (int i = this.flowLayoutPanel1.Controls.Count - 1; i >= 0; i--)
+                this.flowLayoutPanel1.Controls[i].Dispose();
             this.flowLayoutPanel1.Controls.Clear();
+            // An open editor holds the entry as it was before this reload, so it goes too.
+            this.panel1.Controls.Clear();
             // Index in this list is the expansion ID used for icons, product IDs, exe names and
             // registry names; its order must match GetRegName, GetDispName and GetSPEPNum.
             List<String> specList = new List<string>() { 
@@ -151,11 +156,11 @@ namespace _TS3__Registry_Helper
                     exp.icon = (Bitmap)Resources.ResourceManager.GetObject("_" + ID);
                     // SimBase here is a RegistryKey, and its ToString gives the full name
                     // beginning "HKEY_LOCAL_MACHINE\\", which KeyValue strips.
-                    exp.installDir = KeyValue(SimBase + "\\" + subkey + "\\Install Dir");
+                    exp.installDir = KeyValue(SimBase + "\\" + subkey + "\\Install Dir") ?? "";
                     if (!Directory.Exists(exp.installDir))
                         exp.isProb = true;
-                    exp.displayName = KeyValue(SimBase + "\\" + subkey + "\\DisplayName");
-                    exp.exePath = KeyValue(SimBase + "\\" + subkey + "\\ExePath");
+                    exp.displayName = KeyValue(SimBase + "\\" + subkey + "\\DisplayName") ?? GetRegName(ID);
+                    exp.exePath = KeyValue(SimBase + "\\" + subkey + "\\ExePath") ?? "";
                     if (!File.Exists(exp.exePath))
                         exp.isProb = true;
                     if (!Int32.TryParse(KeyValue(SimBase + "\\" + subkey + "\\ProductID"), out exp.productID))
@@ -175,7 +180,7 @@ namespace _TS3__Registry_Helper
                         exp.installStart = 0;
                     if (!Int32.TryParse(KeyValue(SimBase + "\\" + subkey + "\\Telemetry"), out exp.telemetry))
                         exp.telemetry = 1;
-                    exp.contentID = KeyValue(SimBase + "\\" + subkey + "\\ContentID");
+                    exp.contentID = KeyValue(SimBase + "\\" + subkey + "\\ContentID") ?? "";
                     exp.ergcregpath = KeyValue(SimBase + "\\" + subkey + "\\ErgcRegPath");
                     exp.country = KeyValue(SimBase + "\\" + subkey + "\\Country");
                     exp.locale = KeyValue(SimBase + "\\" + subkey + "\\Locale");
@@ -183,13 +188,14 @@ namespace _TS3__Registry_Helper
                         exp.ergcregpath = "Electronic Arts\\Sims\\" + GetRegName(ID) + "\\ergc";
                     // The CD key is the default value of the ergc key, read once ergcregpath has
                     // its default.
-                    exp.cdKey = KeyValue(this.RegSoftwareRoot + exp.ergcregpath + "\\null");
+                    exp.cdKey = KeyValue(this.RegSoftwareRoot + exp.ergcregpath + "\\null") ?? "";
                     if (String.IsNullOrEmpty(exp.locale))
                         exp.locale = "en-US";
                     if (String.IsNullOrEmpty(exp.country))
                         exp.country = "US";
                     Expansions.Add(ID, exp);
                 }
+                SimBase.Close();
             }
             // 17 matches the length of specList; IDs with no registry entry get placeholder data
             // that export and fix skip through the "Not Installed" marker.
@@ -316,7 +322,7 @@ namespace _TS3__Registry_Helper
                     }
                     RegistryKey keyBase = Registry.LocalMachine.OpenSubKey(fullpath.Replace("HKEY_LOCAL_MACHINE\\", ""), true);
                     if (keyBase == null){
-                        Registry.LocalMachine.CreateSubKey(fullpath.Replace("HKEY_LOCAL_MACHINE\\", ""));
+                        Registry.LocalMachine.CreateSubKey(fullpath.Replace("HKEY_LOCAL_MACHINE\\", "")).Close();
                         keyBase = Registry.LocalMachine.OpenSubKey(fullpath.Replace("HKEY_LOCAL_MACHINE\\", ""), true);
                     }
                     // An empty display name is replaced by the registry name, so the value is
@@ -334,14 +340,16 @@ namespace _TS3__Registry_Helper
                     keyBase.SetValue("ProductID", exp.productID);
                     keyBase.SetValue("ContentID", exp.contentID);
                     keyBase.SetValue("ErgcRegPath", exp.ergcregpath);
+                    keyBase.Close();
                     keyBase = Registry.LocalMachine.OpenSubKey(RegSoftwareRoot.Replace("HKEY_LOCAL_MACHINE\\", "") + exp.ergcregpath, true);
                     if (keyBase == null){
-                        Registry.LocalMachine.CreateSubKey(RegSoftwareRoot.Replace("HKEY_LOCAL_MACHINE\\", "") + exp.ergcregpath);
+                        Registry.LocalMachine.CreateSubKey(RegSoftwareRoot.Replace("HKEY_LOCAL_MACHINE\\", "") + exp.ergcregpath).Close();
                         keyBase = Registry.LocalMachine.OpenSubKey(RegSoftwareRoot.Replace("HKEY_LOCAL_MACHINE\\", "") + exp.ergcregpath, true);
                     }
                     // A null name sets the key's default value, the same one KeyValue reads
                     // through the "null" suffix.
                     keyBase.SetValue(null, exp.cdKey);
+                    keyBase.Close();
                 }
                 catch (Exception ex){
                     MessageBox.Show("There was an error setting registry values: \n" + ex.Message, "", MessageBoxButtons.OK);
@@ -426,7 +434,8 @@ namespace _TS3__Registry_Helper
         }
         private bool KeyExists(string key)
         {
-            return (Registry.LocalMachine.OpenSubKey(key.Replace("HKEY_LOCAL_MACHINE\\", "")) == null) ? false : true;
+            using (RegistryKey keyBase = Registry.LocalMachine.OpenSubKey(key.Replace("HKEY_LOCAL_MACHINE\\", "")))
+                return (keyBase == null) ? false : true;
         }
         /// <summary>
         /// Splits "path\\name" at the last backslash into key and value name. The name "null" reads
@@ -437,12 +446,13 @@ namespace _TS3__Registry_Helper
             string value = Regex.Match(key, "[^" + Regex.Escape("\\") + "]+$").ToString();
             // Only a trailing "\\name" is removed, so the base path itself is left intact.
             string basekey = Regex.Replace(key, Regex.Escape("\\") + value + "$", "").Replace("HKEY_LOCAL_MACHINE\\", "");
-            RegistryKey keyBase = Registry.LocalMachine.OpenSubKey(basekey, false);
-            if (keyBase == null)
-                return null;
-            if (value == "null")
-                return (keyBase.GetValue(null) == null) ? null : keyBase.GetValue(null).ToString();
-            return (keyBase.GetValue(value) == null) ? null : keyBase.GetValue(value).ToString();
+            using (RegistryKey keyBase = Registry.LocalMachine.OpenSubKey(basekey, false)){
+                if (keyBase == null)
+                    return null;
+                if (value == "null")
+                    return (keyBase.GetValue(null) == null) ? null : keyBase.GetValue(null).ToString();
+                return (keyBase.GetValue(value) == null) ? null : keyBase.GetValue(value).ToString();
+            }
         }
         private void button2_Click(object sender, EventArgs e)
         {
