@@ -81,11 +81,11 @@ namespace _TS3__Registry_Helper
         /// </summary>
         private string GetOS()
         {
-            Version loc_Version = Environment.OSVersion.Version;
-            switch (loc_Version.Major)
+            Version osVersion = Environment.OSVersion.Version;
+            switch (osVersion.Major)
             {
                 case 5:
-                    switch (loc_Version.Minor)
+                    switch (osVersion.Minor)
                     {
                         case 0:
                             return "Win2k";
@@ -97,7 +97,7 @@ namespace _TS3__Registry_Helper
                             return "Unknown or Unsupported";
                     }
                 case 6:
-                    switch (loc_Version.Minor)
+                    switch (osVersion.Minor)
                     {
                         case 0:
                             return "Vista / Server 2008";
