@@ -42,7 +42,7 @@ namespace _TS3__Registry_Helper
             // Helper [v2.1]".
             this.Text += String.Format("{0}.{1}]", version.Major, version.Minor);
             this.label1.Text = GetOS();
-            this.label2.Text = (IntPtr.Size == 8 ? "x64" : "x32");
+            this.label2.Text = (is64 ? "x64" : "x32");
             // PopExps must run before CheckOther, which may delete a key PopExps has already read;
             // the list is not rebuilt afterwards.
             PopExps();
@@ -197,9 +197,9 @@ namespace _TS3__Registry_Helper
                 }
                 SimBase.Close();
             }
-            // 17 matches the length of specList; IDs with no registry entry get placeholder data
+            // IDs with no registry entry get placeholder data
             // that export and fix skip through the "Not Installed" marker.
-            for (int i = 0; i < 17; i++){
+            for (int i = 0; i < specList.Count; i++){
                 Expansion exp;
                 if (!Expansions.ContainsKey(i))
                 {
