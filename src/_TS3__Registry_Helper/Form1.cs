@@ -230,14 +230,14 @@ namespace _TS3__Registry_Helper
                 }
                 // The base game keeps its full name; add-ons drop "™" and the "The Sims 3" prefix
                 // for the side list.
-                ExpansionFlow ec = new ExpansionFlow(exp.icon, exp.isProb, ((i == 0) ? exp.displayName : exp.displayName.Replace("™","").Replace("The Sims 3", "")), exp);
+                ExpansionFlow row = new ExpansionFlow(exp.icon, exp.isProb, ((i == 0) ? exp.displayName : exp.displayName.Replace("™","").Replace("The Sims 3", "")), exp);
                 // Leaves room for the vertical scrollbar so rows do not cause horizontal
                 // scrolling.
-                ec.Width = this.flowLayoutPanel1.Width - SystemInformation.VerticalScrollBarWidth;
-                ec.select = false;
-                ec.WasClicked += flowClicks;
-                ec.EndClick += flowEndClick;
-                this.flowLayoutPanel1.Controls.Add(ec);
+                row.Width = this.flowLayoutPanel1.Width - SystemInformation.VerticalScrollBarWidth;
+                row.select = false;
+                row.WasClicked += flowClicks;
+                row.EndClick += flowEndClick;
+                this.flowLayoutPanel1.Controls.Add(row);
             }
             if (!isAdmin && badKeys.Count > 0){
                 string message = "Some invalid keys were found in the registry. It is recommended that you delete these keys to keep the integrity of the game's information, " +
