@@ -435,7 +435,7 @@ namespace _TS3__Registry_Helper
         private bool KeyExists(string key)
         {
             using (RegistryKey keyBase = Registry.LocalMachine.OpenSubKey(key.Replace("HKEY_LOCAL_MACHINE\\", "")))
-                return (keyBase == null) ? false : true;
+                return keyBase != null;
         }
         /// <summary>
         /// Splits "path\\name" at the last backslash into key and value name. The name "null" reads
